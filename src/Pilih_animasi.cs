@@ -286,7 +286,7 @@ public class Pilih_animasi : MonoBehaviour {
     void Update() {
         iklannya.text = "Iklannya x : " + GoogleMobileAdsDemoScript.x + " Status : " + GoogleMobileAdsDemoScript.situasi;
 		if (timelimit > 1) {
-
+			timelimit -= Time.deltaTime;
 		} else {
 			waktu_habis = "y";
 		}
