@@ -112,7 +112,7 @@ public class Jumlah_username : MonoBehaviour {
 	{
 		for (int nomor=1;nomor<77;nomor++) 
 		{
-			isinya[nomor]="-"+nomor+"-";
+			isinya[nomor-1]="-"+nomor+"-";
 		}
 	}
 	public void acak()

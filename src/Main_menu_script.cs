@@ -202,12 +202,13 @@ public class Main_menu_script : MonoBehaviour
     public void acak()
     {
 
-        for (int i = 0; i < jumlah_berita; i++)
+        for (int i = 1; i <= jumlah_berita; i++)
         {
             string tempList = beritanya[i];
 
-            // Fisher-Yates over slots 0 to jumlah_berita - 1; the int upper bound is exclusive.
-            int r = Random.Range(i, jumlah_berita);
+            // Fisher-Yates over slots 1 to jumlah_berita, where the fetched items stand; the int
+            // upper bound is exclusive.
+            int r = Random.Range(i, jumlah_berita + 1);
 
             beritanya[i] = beritanya[r];
             beritanya[r] = tempList;

@@ -100,8 +100,7 @@ public class Sc_signup : MonoBehaviour {
 
 	/// <summary>
 	/// Counts failures in jumlah_salah, and login proceeds only when the count is zero. A name over
-	/// 25 characters is cleared and then also fails the minimum-length check, so the count becomes
-	/// 2 and the second message is the one shown.
+	/// 25 characters is cleared and shows its own message.
 	/// </summary>
 	public void cek_user_textbox(){
 		// Collapses double spaces first, but any remaining single space is still rejected below.
@@ -114,7 +113,7 @@ public class Sc_signup : MonoBehaviour {
 			jumlah_salah++;
 		}
 		
-		if(txt_username.text.Length<3){
+		else if(txt_username.text.Length<3){
 			status.text = "Masukkan minimal 3 karakter";
 			txt_username.text = string.Empty;
 			jumlah_salah++;
