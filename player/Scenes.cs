@@ -1,7 +1,6 @@
 // The start's scene table: what the scene files would hold, since Unity's scenes can't be read
 // here. Each builder creates the scene's scripts and sets the links the scene would set; named
 // objects come into being when first looked up.
-using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
