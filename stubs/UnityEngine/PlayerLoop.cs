@@ -50,11 +50,7 @@ namespace UnityEngine.SceneManagement
         /// </summary>
         public static void Load(string name)
         {
-            if (!builders.ContainsKey(name))
-            {
-                Debug.Log("Scene '" + name + "' couldn't be loaded: it is not in the scene table");
-                return;
-            }
+            if (!Known(name)) return;
             roots.Clear();
             scripts.Clear();
             started.Clear();
@@ -71,8 +67,13 @@ namespace UnityEngine.SceneManagement
 
         internal static void RequestLoad(string name)
         {
-            if (builders.ContainsKey(name)) pending = name;
-            else Debug.Log("Scene '" + name + "' couldn't be loaded: it is not in the scene table");
+            if (Known(name)) pending = name;
+        }
+
+        static bool Known(string name)
+        {
+            if (!builders.ContainsKey(name)) Debug.Log("Scene '" + name + "' couldn't be loaded: it is not in the scene table");
+            return builders.ContainsKey(name);
         }
 
         /// <summary>
