@@ -32,6 +32,19 @@ public class GameTests
         typeof(KlikKata).GetMethod("tombol" + button).Invoke(klik, null);
     }
 
+    /// <summary>Taps every word of Bit4's punchline in order.</summary>
+    static void TapAll(KlikKata klik)
+    {
+        foreach (var word in new[] { "satu", "dua", "tiga", "empat." }) Tap(klik, word);
+    }
+
+    /// <summary>Taps the answer button and lets the frame hand the answer to the stage.</summary>
+    static void Answer()
+    {
+        Stage.Script<Klik_untuk_jawab>().tekan_untuk_jawab();
+        Stage.Frames(1);
+    }
+
     static string Sentence()
     {
         return Stage.TextOf("Tulisan_materinya");
@@ -148,10 +161,9 @@ public class GameTests
     {
         var klik = Round(1, Bit4);
         Timer.nyawa = 80;
-        foreach (var word in new[] { "satu", "dua", "tiga", "empat." }) Tap(klik, word);
+        TapAll(klik);
 
-        Stage.Script<Klik_untuk_jawab>().tekan_untuk_jawab();
-        Stage.Frames(1);
+        Answer();
 
         Assert.Equal("animasi", PlayerLoop.sceneName);
         Assert.Equal(1, Pilih_animasi.jawaban_benar);
@@ -165,23 +177,20 @@ public class GameTests
     {
         var klik = Round(1, Bit4);
         Timer.nyawa = 100;
-        foreach (var word in new[] { "satu", "dua", "tiga", "empat." }) Tap(klik, word);
-        Stage.Script<Klik_untuk_jawab>().tekan_untuk_jawab();
-        Stage.Frames(1);
+        TapAll(klik);
+        Answer();
         Assert.Equal(100, Pilih_animasi.mental);
 
         Round(1, Bit4);
         Timer.nyawa = 80;
-        Stage.Script<Klik_untuk_jawab>().tekan_untuk_jawab();
-        Stage.Frames(1);
+        Answer();
         Assert.Equal(0, Pilih_animasi.jawaban_benar);
         Assert.Equal(60, Pilih_animasi.mental);
 
         Round(11, Bit8);
         Timer.nyawa = 80;
         Assert.Equal(10, Timer.bonus);
-        Stage.Script<Klik_untuk_jawab>().tekan_untuk_jawab();
-        Stage.Frames(1);
+        Answer();
         Assert.Equal(55, Pilih_animasi.mental);
         Assert.Equal(0, Pilih_animasi.bonus);
     }
@@ -205,7 +214,7 @@ public class GameTests
     public void Marking_a_sentence_scores_a_match_and_costs_mental_for_a_miss()
     {
         var klik = Round(1, Bit4);
-        foreach (var word in new[] { "satu", "dua", "tiga", "empat." }) Tap(klik, word);
+        TapAll(klik);
         var penilaian = Stage.Script<Penilaian>();
 
         klik.submit();
