@@ -18,7 +18,8 @@ namespace UnityEngine
         public WWW(string url)
         {
             var server = Environment.GetEnvironmentVariable("WWW_SERVER");
-            ThreadPool.QueueUserWorkItem(_ => Get(url, server));
+            // A thread of its own: the request blocks it, and pool threads may all be busy.
+            new Thread(() => Get(url, server)) { IsBackground = true }.Start();
         }
 
         void Get(string url, string server)

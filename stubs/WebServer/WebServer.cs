@@ -61,7 +61,7 @@ public class WebServer
                 {
                     return;
                 }
-                ThreadPool.QueueUserWorkItem(_ => Serve(client));
+                new Thread(() => Serve(client)) { IsBackground = true }.Start();
             }
         }) { IsBackground = true }.Start();
     }
