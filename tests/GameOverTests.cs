@@ -1,3 +1,6 @@
+using System.Reflection;
+using System.Threading;
+using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
@@ -21,6 +24,12 @@ public class GameOverTests
         scGame_over.skor_terkecil = 0;
         Highscores.cuma_sekali = false;
         Stage.Open("game_over");
+        if (web == null) return;
+        // The connection check and the upload share one request field, so the check is let come
+        // back before a frame can hand on the board and start the upload.
+        Stage.Frames(1);
+        var check = (WWW)typeof(scGame_over).GetField("php_data", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Stage.Script<scGame_over>());
+        SpinWait.SpinUntil(() => check.isDone, 10000);
     }
 
     static Web Online()
