@@ -88,7 +88,7 @@ public class Highscores : MonoBehaviour
 		Debug.Log ("Total data "+total_data);
 		if (total_data>25)
 		{
-			param="http://www.dreamlo.com/lb/"+privateCode+"/delete/"+highscoresList[25].username;
+			param="http://www.dreamlo.com/lb/"+privateCode+"/delete/"+WWW.EscapeURL(highscoresList[25].username);
 
             php_data = new WWW(param);
             yield return php_data;

@@ -35,6 +35,7 @@ public class Jumlah_username : MonoBehaviour {
             php_data = new WWW(url_dreamlo[j]);
             yield return php_data;
             txt_url_hitung_data = php_data.text;
+            total_pemain_table[j] = 0;
 
             for (i = 0; i < txt_url_hitung_data.Length - 5; i++)
             {
@@ -56,6 +57,7 @@ public class Jumlah_username : MonoBehaviour {
     {
 
 
+		jumlah_dreamlo = 0;
 		acak_link= Random.Range(1,4);
 
 		switch(acak_link)
@@ -94,6 +96,7 @@ public class Jumlah_username : MonoBehaviour {
                 Debug.Log("Url dreamlo " + url_dreamlo[jumlah_dreamlo]);
             }
         }
+        StartCoroutine(Cek_username());
     }
     //------------------------------------------------------------------------
 

@@ -158,8 +158,9 @@ public class Main_menu_script : MonoBehaviour
 
         try
         {
-            // Stops 10000 characters before the end, so a shorter page scans nothing and falls
-            // through to an empty shuffle with no news.
+            // Each fetch counts its items afresh. It stops 10000 characters before the end, so a
+            // shorter page, or one with no items, finds none and gets the offline messages.
+            jumlah_berita = 0;
             for (int x = 0; x < vText.Length - 10000; x++)
             {
 
@@ -185,13 +186,17 @@ public class Main_menu_script : MonoBehaviour
                 }
 
             }
+            if (jumlah_berita == 0)
+            {
+                berita_offline();
+            }
             acak();
 
         }
         catch (System.Exception e)
         {
-            // Offline items fill slots 0 to 5 and set the count to 6, overriding any partial
-            // fetch.
+            // Offline items fill slots 1 to 6, as fetched items do, and set the count to 6,
+            // overriding any partial fetch.
             berita_offline();
             acak();
             Debug.Log(e.ToString());
@@ -221,12 +226,12 @@ public class Main_menu_script : MonoBehaviour
     {
         jumlah_berita = 6;
 
-        beritanya[0] = "Follow @OurGameStudio untuk mengetahui hal-hal seputar game ini";
-        beritanya[1] = "Follow @OurCommunity untuk mengetahui kegiatan komunitas kami";
-        beritanya[2] = "Bangsa yang sehat adalah bangsa tanpa narkoba.";
-        beritanya[3] = "Hidup menjadi lebih indah tanpa narkoba.";
-        beritanya[4] = "Prestasi atau Narkoba? Anda pasti tahu mana yang lebih berharga?";
-        beritanya[5] = "Cek selalu Event untuk mengetahui event @OurCommunity mendatang";
+        beritanya[1] = "Follow @OurGameStudio untuk mengetahui hal-hal seputar game ini";
+        beritanya[2] = "Follow @OurCommunity untuk mengetahui kegiatan komunitas kami";
+        beritanya[3] = "Bangsa yang sehat adalah bangsa tanpa narkoba.";
+        beritanya[4] = "Hidup menjadi lebih indah tanpa narkoba.";
+        beritanya[5] = "Prestasi atau Narkoba? Anda pasti tahu mana yang lebih berharga?";
+        beritanya[6] = "Cek selalu Event untuk mengetahui event @OurCommunity mendatang";
 
     }
 
@@ -248,9 +253,8 @@ public class Main_menu_script : MonoBehaviour
             if (acak_sekali == false)
             {
                 urutan_berita = urutan_berita + 1;
-                // Cycles slots 1 to 10 regardless of jumlah_berita, so with fewer items some slots
-                // shown are empty.
-                if (urutan_berita > 10)
+                // Cycles slots 1 to 10, or up to jumlah_berita when fewer items stand there.
+                if (urutan_berita > 10 || urutan_berita > jumlah_berita)
                 {
                     urutan_berita = 1;
                 }

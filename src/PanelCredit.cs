@@ -107,6 +107,7 @@ public class PanelCredit : MonoBehaviour
             // cannot run past the end. A page of 10000 characters or fewer is not scanned at all.
             int jumlah_pangkas = vText.Length - 10000;
             x = 1;
+            url_gambar = string.Empty;
             for (i = 0; i < jumlah_pangkas; i++)
             {
 
@@ -163,7 +164,7 @@ public class PanelCredit : MonoBehaviour
 
         Debug.Log(vText);
 
-        if (vText != string.Empty)
+        if (vText == string.Empty)
         {
             ShuffleArray.bisa_download = "offline";
         }
@@ -171,6 +172,7 @@ public class PanelCredit : MonoBehaviour
         {
             int jumlah_pangkas = vText.Length - 10000;
             x = 0;
+            url_gambar = string.Empty;
             for (i = 0; i < jumlah_pangkas; i++)
             {
 

@@ -292,15 +292,14 @@ public class Pilih_animasi : MonoBehaviour {
 		}
 
 		// Formats the time as MM : SS. For example, timelimit 125 gives Floor(125/60) = 2, shown
-		// as "02", and 125 % 60 = 5, shown as "05". A fractional value is rounded by the "00"
-		// format, so 65.7 shows seconds as "06".
+		// as "02", and 125 % 60 = 5, shown as "05". Seconds are floored as minutes are, so 65.7
+		// shows seconds as "05".
 		menit=Mathf.Floor(timelimit / 60).ToString("00");
-		detik=(timelimit % 60).ToString("00");
+		detik=Mathf.Floor(timelimit % 60).ToString("00");
 
 		txt_timernya.text = menit + " : " + detik;
 
-		// Once time is up, the clock is pinned to zero, so rounding can never show a leftover
-		// second.
+		// Once time is up, the clock is pinned to zero, so it can never show a leftover second.
 		if (waktu_habis == "y") {
 			txt_timernya.text = "00 : 00";
 		}

@@ -968,7 +968,7 @@ public class ShuffleArray : MonoBehaviour {
     public void acak_soal()
     {
         print("bisa download " + bisa_download);
-        for (i = 0; i < total_soal_db; i = i + 1)
+        for (i = 1; i <= total_soal_db; i = i + 1)
         {
             string a = array_soalnya_db_lvl1[i];
             string b = array_soalnya_db_lvl2[i];
@@ -976,9 +976,10 @@ public class ShuffleArray : MonoBehaviour {
             print("Total data " + total_soal_db);
 
 
-            // Random.Range with ints excludes total_soal_db, so this picks from i to
-            // total_soal_db-1. Each slot swaps only with itself or a later slot.
-            int nomor_acak = UnityEngine.Random.Range(i, total_soal_db);
+            // The bits stand at 1 to total_soal_db, and Random.Range with ints excludes its upper
+            // bound, so this picks from i to total_soal_db. Each slot swaps only with itself or a
+            // later slot.
+            int nomor_acak = UnityEngine.Random.Range(i, total_soal_db + 1);
             array_soalnya_db_lvl1[i] = array_soalnya_db_lvl1[nomor_acak];
             array_soalnya_db_lvl2[i] = array_soalnya_db_lvl2[nomor_acak];
             array_soalnya_db_lvl3[i] = array_soalnya_db_lvl3[nomor_acak];

@@ -189,10 +189,10 @@ public class Timer : MonoBehaviour {
                 timer_per_level();
                 cuma_sekali = false;
             }
-            if (currentAmount > 0)
+            if (currentAmount > 0 || detiknya > 0)
             {
                 // Bar and countdown both advance by frame time, so they stay in step regardless of
-                // frame rate.
+                // frame rate. The countdown goes on when the bar empties as the seconds reach 1.
                 currentAmount -= timer_pengurang * Time.deltaTime;
                 timer -= Time.deltaTime;
                 // The cast truncates toward zero: 4.9 seconds shows as 4.

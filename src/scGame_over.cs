@@ -211,10 +211,10 @@ public class scGame_over : MonoBehaviour {
                 }
             }
 
-            else if(skor < skor_terkecil)
+            else if(skor <= skor_terkecil)
             {
-                // A score below the leaderboard's lowest is still a personal best, so it is saved
-                // locally only.
+                // A score that doesn't beat the leaderboard's lowest is still a personal best, so
+                // it is saved locally only.
                 db_update_skor();
 
                 if (status == "ngebomb")
@@ -235,7 +235,7 @@ public class scGame_over : MonoBehaviour {
                 GameObject.Find("Button").transform.localScale = new Vector3(1, 1, 1);
             }
         }       
-        else if (skor < skor_dari_database)
+        else if (skor <= skor_dari_database)
         {
             GameObject.Find("Button").transform.localScale = new Vector3(1, 1, 1);
         }        
@@ -253,13 +253,13 @@ public class scGame_over : MonoBehaviour {
             {
                 if (namanya[i] == username)
                 {
-                    param = "http://dreamlo.com/lb/YOUR_DREAMLO_PRIVATE_CODE/add-pipe/" + username + "/" + skor;
+                    param = "http://dreamlo.com/lb/YOUR_DREAMLO_PRIVATE_CODE/add-pipe/" + WWW.EscapeURL(username) + "/" + skor;
                     param_utama = 1;
                 }
 
                 else
                 {
-                    param = "http://dreamlo.com/lb/YOUR_DREAMLO_PRIVATE_CODE/add/" + username + "/" + skor;
+                    param = "http://dreamlo.com/lb/YOUR_DREAMLO_PRIVATE_CODE/add/" + WWW.EscapeURL(username) + "/" + skor;
                 }
             }
 
@@ -267,7 +267,7 @@ public class scGame_over : MonoBehaviour {
             // restored here.
             if (param_utama == 1)
             {
-                param = "http://dreamlo.com/lb/YOUR_DREAMLO_PRIVATE_CODE/add-pipe/" + username + "/" + skor;
+                param = "http://dreamlo.com/lb/YOUR_DREAMLO_PRIVATE_CODE/add-pipe/" + WWW.EscapeURL(username) + "/" + skor;
             }
         }
 
@@ -285,10 +285,10 @@ public class scGame_over : MonoBehaviour {
         yield return php_data;
         vText = php_data.text;       
 
-        // The continue button appears only after the server returns a non-empty reply.
+        // The continue button appears once the server has answered, or failed to.
+        GameObject.Find("Button").transform.localScale = new Vector3(1, 1, 1);
         if (vText != string.Empty)
         {
-            GameObject.Find("Button").transform.localScale = new Vector3(1, 1, 1);
             Debug.Log("Berhasil " + vText);
         }
     }

@@ -32,9 +32,9 @@ public class GameOverTests
         SpinWait.SpinUntil(() => check.isDone, 10000);
     }
 
-    static Web Online()
+    static Web Online(string privateCode = Web.Private)
     {
-        var web = new Web();
+        var web = new Web(privateCode);
         web.Page("www.facebook.com", "online", 0);
         web.Add("q~ani~zp~sapi~p", 900);
         web.Add("tono", 100);
@@ -83,6 +83,38 @@ public class GameOverTests
             Assert.Contains("/add-pipe/" + Budi + "/300", scGame_over.param);
             Assert.Contains(Budi + "=300", web.Board());
             Assert.Equal(new[] { Budi + "=300" }, Stage.Players());
+        }
+    }
+
+    [Fact]
+    public void The_continue_button_shows_for_a_tie_with_the_best_or_the_20th_and_when_the_upload_fails()
+    {
+        using (var web = Online())
+        {
+            GameOver(web, "ngebomb", 300, "300");
+            Stage.Until(() => Stage.Shown("Button"));
+
+            Assert.Equal(new[] { Budi + "=300" }, Stage.Players());
+            Assert.DoesNotContain(web.Board(), entry => entry.StartsWith(Budi));
+        }
+        using (var web = Online())
+        {
+            for (int i = 1; i <= 18; i++) web.Add("pemain" + i, 300 + i);
+            web.Add("pemain19", 300);
+            GameOver(web, "waktu", 300, "100");
+            Stage.Until(() => Stage.Shown("Button"));
+
+            Assert.Equal(new[] { Budi + "=300" }, Stage.Players());
+            Assert.DoesNotContain(web.Board(), entry => entry.StartsWith(Budi));
+            Assert.Equal("Good job ! Tapi belum bisa masuk ke dalam daftar 20 Komika Terlucu.", Stage.TextOf("ucapan_selamat"));
+        }
+        using (var web = Online("ANOTHER_PRIVATE_CODE"))
+        {
+            GameOver(web, "bubar", 300, "0");
+            Stage.Until(() => Stage.Shown("Button"));
+
+            Assert.Contains("/add/" + Budi + "/300", scGame_over.param);
+            Assert.DoesNotContain(web.Board(), entry => entry.StartsWith(Budi));
         }
     }
 

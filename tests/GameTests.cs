@@ -51,16 +51,19 @@ public class GameTests
     }
 
     [Fact]
-    public void The_tutorial_pages_stay_within_1_to_8_and_skip_starts_the_round()
+    public void The_tutorial_pages_stay_within_1_to_8_and_skip_starts_the_round_from_the_shuffled_bank()
     {
         Stage.Fresh();
         ShuffleArray.cuma_sekali = false;
         ShuffleArray.bisa_download = "offline";
         ShuffleArray.acak_sekali = true;
         ShuffleArray.id_soalnya = 0;
+        ShuffleArray.array_soalnya_db_lvl1[0] = ShuffleArray.array_soalnya_db_lvl2[0] = ShuffleArray.array_soalnya_db_lvl3[0] = null;
         cara_main.awal = 0;
         Stage.Open("game");
         var tutorial = Stage.Script<cara_main>();
+        var bank = ShuffleArray.array_soalnya_db_lvl1.Skip(1).Take(45).ToArray();
+        var bank8 = ShuffleArray.array_soalnya_db_lvl3.Skip(1).Take(45).ToArray();
 
         Assert.True(Stage.Shown("Panel_Cara_Main"));
         Assert.False(Stage.Shown("Button1"));
@@ -78,6 +81,11 @@ public class GameTests
         Stage.Until(() => Timer.mulai == 1);
         Assert.NotEqual("Loading...", Stage.TextOf("Text1"));
         Assert.True(ShuffleArray.cuma_sekali);
+
+        // The bank at 1 to 45 is shuffled, slot 0 left out, and rounds from 8 on keep 8 pieces.
+        Assert.Null(ShuffleArray.array_soalnya_db_lvl1[0]);
+        Assert.Equal(bank.OrderBy(b => b), ShuffleArray.array_soalnya_db_lvl1.Skip(1).Take(45).OrderBy(b => b));
+        Assert.All(ShuffleArray.array_soalnya_db_lvl3.Skip(8).Take(38), bit => Assert.Contains(bit, bank8));
     }
 
     [Fact]
@@ -208,6 +216,11 @@ public class GameTests
         Assert.Equal("animasi", PlayerLoop.sceneName);
         Assert.Equal(55, Pilih_animasi.mental);
         Assert.Equal(0, Pilih_animasi.sisa_detik);
+
+        // At level 5 the bar empties as the seconds reach 1.
+        Round(14, Bit8);
+        Stage.Seconds(20.5f);
+        Assert.Equal("animasi", PlayerLoop.sceneName);
     }
 
     [Fact]

@@ -44,6 +44,24 @@ public class MainMenuTests
     }
 
     [Fact]
+    public void Offline_the_ticker_shows_the_offline_messages()
+    {
+        Stage.Fresh();
+        Main_menu_script.jumlah_berita = 0;
+        Main_menu_script.urutan_berita = 0;
+        Main_menu_script.acak_sekali = false;
+        Stage.Open("Main_menu");
+
+        Stage.Until(() => Main_menu_script.jumlah_berita > 0);
+        Stage.Frames(1);
+
+        Assert.Equal(6, Main_menu_script.jumlah_berita);
+        Assert.Equal(string.Empty, Stage.TextOf("Text_loading_berita"));
+        Assert.Equal(Main_menu_script.beritanya[1], Stage.TextOf("Text_berita1"));
+        Assert.NotEmpty(Stage.TextOf("Text_berita1"));
+    }
+
+    [Fact]
     public void Play_draws_a_costume_resets_the_round_and_opens_the_stage()
     {
         Stage.Fresh();
@@ -137,13 +155,20 @@ public class MainMenuTests
             var counter = Stage.Script<Jumlah_username>();
 
             counter.cek_url();
-            Stage.Until(() => Jumlah_username.jumlah_dreamlo == 2);
-            counter.cek_url();
             Stage.Until(() => Jumlah_username.total_pemain_table[2] > 0);
 
             Assert.Equal("http://dreamlo.com/lb/" + Web.Public + "/pipe/", Jumlah_username.url_dreamlo[1]);
             Assert.Equal(2, Jumlah_username.total_pemain_table[1]);
             Assert.Equal(2, Jumlah_username.total_pemain_table[2]);
+
+            // A second tap counts afresh.
+            web.Add("q~cici~zp~sapi~p", 50);
+            counter.cek_url();
+            Stage.Until(() => Jumlah_username.total_pemain_table[2] > 2);
+
+            Assert.Equal(2, Jumlah_username.jumlah_dreamlo);
+            Assert.Equal(3, Jumlah_username.total_pemain_table[1]);
+            Assert.Equal(3, Jumlah_username.total_pemain_table[2]);
         }
     }
 

@@ -143,10 +143,13 @@ public sealed class Web : IDisposable
     public const string Public = "YOUR_DREAMLO_PUBLIC_CODE";
     readonly string pages = Path.Combine(Path.GetTempPath(), "pages-" + Guid.NewGuid().ToString("N"));
     readonly WebServer server;
+    readonly string privateCode;
 
-    public Web()
+    /// <summary>The board answers PRIVATECODE; another code, such as the game's, gets 404.</summary>
+    public Web(string privateCode = Private)
     {
-        server = new WebServer(0, pages, Private, Public);
+        this.privateCode = privateCode;
+        server = new WebServer(0, pages, privateCode, Public);
         server.Start();
     }
 
@@ -187,7 +190,7 @@ public sealed class Web : IDisposable
 
     public void Add(string name, int score)
     {
-        Get("http://dreamlo.com/lb/" + Private + "/add/" + name + "/" + score);
+        Get("http://dreamlo.com/lb/" + privateCode + "/add/" + name + "/" + score);
     }
 
     public void Dispose()

@@ -127,7 +127,7 @@ public class StageTests
         Stage.Open("animasi");
 
         Stage.Seconds(1.02f);
-        Assert.Equal("02 : 59", Stage.TextOf("timernya"));
+        Assert.Equal("02 : 58", Stage.TextOf("timernya"));
 
         Pilih_animasi.timelimit = 2;
         Stage.Seconds(1.1f);
