@@ -247,7 +247,9 @@ public class GameTests
     {
         Stage.Fresh();
         ShuffleArray.cuma_sekali = true;
+        ShuffleArray.acak_sekali = false;
         ShuffleArray.id_soalnya = 2;
+        ShuffleArray.array_soalnya_db_lvl3[3] = Bit4;
         Stage.Open("game");
         int loads = PlayerLoop.loadCount;
 
