@@ -6,14 +6,16 @@ using Mono.Data.Sqlite;
 
 
 
-public class KlikKata : MonoBehaviour{    int a;
+public class KlikKata : MonoBehaviour{
+    int a;
     
     public string urutan = string.Empty;
     public string tombol_id = string.Empty;
     public string text_tombol = string.Empty;
 
     public int[] scenarios;
-    public Text text1;    public Text text2;
+    public Text text1;
+    public Text text2;
     public Text text3;
     public Text text4;
     public Text text5;
@@ -51,7 +53,8 @@ public class KlikKata : MonoBehaviour{    int a;
     public int x;
     public int urutan_substr;
     public int i;
-    public int jml_karakter;    public int jumlah_kata;
+    public int jml_karakter;
+    public int jumlah_kata;
 
     public GameObject Button1;
     public InputField TB_kalimat;
@@ -130,7 +133,8 @@ public class KlikKata : MonoBehaviour{    int a;
              text_tombol = text1.text;
              // One extra character for the space that precedes each word in TB_kalimat, used when
              // the word is removed.
-             jml_karakter = text_tombol.Length + 1;            sign = "Sign1";
+             jml_karakter = text_tombol.Length + 1;
+             sign = "Sign1";
              tombol_tekan();
          }
     }
@@ -140,7 +144,8 @@ public class KlikKata : MonoBehaviour{    int a;
         {
             tombol_id = "2";
             text_tombol = text2.text;
-            jml_karakter = text_tombol.Length + 1;            sign = "Sign2";
+            jml_karakter = text_tombol.Length + 1;
+            sign = "Sign2";
             tombol_tekan();
         }
     }
@@ -150,7 +155,8 @@ public class KlikKata : MonoBehaviour{    int a;
         {
             tombol_id = "3";
             text_tombol = text3.text;
-            jml_karakter = text_tombol.Length + 1;            sign = "Sign3";
+            jml_karakter = text_tombol.Length + 1;
+            sign = "Sign3";
             tombol_tekan();
         }
     }
@@ -160,7 +166,8 @@ public class KlikKata : MonoBehaviour{    int a;
         {
             tombol_id = "4";
             text_tombol = text4.text;
-            jml_karakter = text_tombol.Length + 1;            sign = "Sign4";
+            jml_karakter = text_tombol.Length + 1;
+            sign = "Sign4";
             tombol_tekan();
         }
     }
@@ -170,7 +177,8 @@ public class KlikKata : MonoBehaviour{    int a;
         {
             tombol_id = "5";
             text_tombol = text5.text;
-            jml_karakter = text_tombol.Length + 1;            sign = "Sign5";
+            jml_karakter = text_tombol.Length + 1;
+            sign = "Sign5";
             tombol_tekan();
         }
     }
@@ -180,7 +188,8 @@ public class KlikKata : MonoBehaviour{    int a;
         {
             tombol_id = "6";
             text_tombol = text6.text;
-            jml_karakter = text_tombol.Length + 1;            sign = "Sign6";
+            jml_karakter = text_tombol.Length + 1;
+            sign = "Sign6";
             tombol_tekan();
         }
     }
@@ -190,7 +199,8 @@ public class KlikKata : MonoBehaviour{    int a;
         {
             tombol_id = "7";
             text_tombol = text7.text;
-            jml_karakter = text_tombol.Length + 1;            sign = "Sign7";
+            jml_karakter = text_tombol.Length + 1;
+            sign = "Sign7";
             tombol_tekan();
         }
     }
@@ -200,7 +210,8 @@ public class KlikKata : MonoBehaviour{    int a;
         {
             tombol_id = "8";
             text_tombol = text8.text;
-            jml_karakter = text_tombol.Length + 1;            sign = "Sign8";
+            jml_karakter = text_tombol.Length + 1;
+            sign = "Sign8";
             tombol_tekan();
         }
     }
@@ -220,7 +231,8 @@ public class KlikKata : MonoBehaviour{    int a;
         cek_keberadaan = 0;
         // The length of Urutan_tombol is the number of words picked so far, since every button id
         // is one character from "1" to "8".
-        x = Urutan_tombol.text.Length;                if (x == 0)
+        x = Urutan_tombol.text.Length;
+        if (x == 0)
         {
             // The first pick goes to slot 1, so slot 0 of kata and urutan_tombol is never written
             // by this path.
@@ -236,28 +248,33 @@ public class KlikKata : MonoBehaviour{    int a;
             status_warna = "ijo";
             catat_urutan();
         }
-               if (x > 0)
+        if (x > 0)
         {
             
             // Sets cek_keberadaan when this id is already in the sequence, so a second tap never
             // appends the same word twice.
             for (i = 0; i < x; i++)
-            {                if (tombol_id == Urutan_tombol.text.Substring(i, 1))
+            {
+                if (tombol_id == Urutan_tombol.text.Substring(i, 1))
                 {
-                    cek_keberadaan = 1;                }            }
+                    cek_keberadaan = 1;
+                }
+            }
             // Only the most recently picked button can be undone; tapping an earlier one leaves
             // everything unchanged.
             if (tombol_id == Urutan_tombol.text.Substring(Urutan_tombol.text.Length - 1, 1))
-            {                if (Urutan_tombol.text.Length == 1)
+            {
+                if (Urutan_tombol.text.Length == 1)
                 {
                     Urutan_tombol.text = string.Empty;
                     // Undoing the only pick resets the sentence to the opening line rather than
-                    // trimming characters, which drops the leading space added at line 224.
+                    // trimming characters, which drops the leading space added on the first pick.
                     TB_kalimat.text = Kalimat_pertama.text; 
                     GameObject.Find(sign).transform.localScale = new Vector3(0, 0, 0);
                     urutan_tombolnya = 0;
                     status_warna = "putih";
-                    catat_urutan();                }
+                    catat_urutan();
+                }
                 else
                 {
                     
@@ -270,7 +287,8 @@ public class KlikKata : MonoBehaviour{    int a;
                     status_warna = "putih";
                     catat_urutan();
 
-                }            }
+                }
+            }
             // Still 0 after an undo too, because the removed id was counted above; the undo branch
             // and this append never both run for one tap.
             if (cek_keberadaan == 0)
@@ -281,11 +299,13 @@ public class KlikKata : MonoBehaviour{    int a;
                 Urutan_tombol.text = Urutan_tombol.text + tombol_id;
                 kalimat = TB_kalimat.text + " " + text_tombol;
                 TB_kalimat.text = kalimat;
-                GameObject.Find(sign).transform.localScale = new Vector3(1, 1, 1);                urutan_tombolnya = urutan_tombolnya + 1;
+                GameObject.Find(sign).transform.localScale = new Vector3(1, 1, 1);
+                urutan_tombolnya = urutan_tombolnya + 1;
                 status_warna = "ijo";
                                        
-                catat_urutan();            }
-         }
+                catat_urutan();
+            }
+        }
         // Mirrors the built sentence into the on-screen text after every tap, including undo.
         tulisan_materi.text = TB_kalimat.text;
     }
