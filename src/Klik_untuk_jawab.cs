@@ -16,7 +16,7 @@ public class Klik_untuk_jawab : MonoBehaviour {
         acak_reaksi_penonton = Random.Range(1, 21);
         acak_reaksi_penonton_pulang = Random.Range(1, 11);
 
-        Pilih_animasi.xb = acak;
+        Pilih_animasi.id_harapan = acak;
         Pilih_animasi.id_suara = acak_suara_gagal;
         Pilih_animasi.id_text = acak_reaksi_penonton;
         Pilih_animasi.id_penonton_pulang = acak_reaksi_penonton_pulang;

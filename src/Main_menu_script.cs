@@ -209,14 +209,14 @@ public class Main_menu_script : MonoBehaviour
 
         for (int i = 1; i <= jumlah_berita; i++)
         {
-            string tempList = beritanya[i];
+            string temp = beritanya[i];
 
             // Fisher-Yates over slots 1 to jumlah_berita, where the fetched items stand; the int
             // upper bound is exclusive.
             int r = Random.Range(i, jumlah_berita + 1);
 
             beritanya[i] = beritanya[r];
-            beritanya[r] = tempList;
+            beritanya[r] = temp;
 
         }
 

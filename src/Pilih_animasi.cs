@@ -105,7 +105,7 @@ public class Pilih_animasi : MonoBehaviour {
 	/// Chooses one of 20 self-talk lines (1–20) in dialog_harapannya. Any other value leaves the
 	/// previous text in place.
 	/// </summary>
-	public static int xb = 0;
+	public static int id_harapan = 0;
 	/// <summary>
 	/// Chooses one of five failure sounds (1–5). Any other value plays nothing.
 	/// </summary>
@@ -144,7 +144,7 @@ public class Pilih_animasi : MonoBehaviour {
 	/// Guards the confidence-bar update in the 23–21 window so it runs once. Update resets it to 0
 	/// on every frame while sudah_jawab is 1.
 	/// </summary>
-	public static int p = 0;
+	public static int cuma_sekali_bar = 0;
 	public Image mental_barnya,mental_barnya2;
 	public static string text_dialognya;
 	public static int jmlh_game_over = 0;
@@ -327,7 +327,7 @@ public class Pilih_animasi : MonoBehaviour {
 		if (sudah_jawab == 1) {
 			// Re-arms the one-shot confidence-bar update on every frame. It can run only once
 			// because timernya passes through the 23–21 window only once per sequence.
-			p = 0;
+			cuma_sekali_bar = 0;
 			if (waktunya > 0) {
 				waktunya -= 3.42f * Time.deltaTime;
 				timernya -= Time.deltaTime;
@@ -491,7 +491,7 @@ public class Pilih_animasi : MonoBehaviour {
 				if (timernya < 23 && timernya > 21) {
 					txt_penonton_kanan.SetInteger ("Munculkan", 0);
 					txt_penonton_kiri.SetInteger ("Munculkan", 0);
-					if (p == 0) {
+					if (cuma_sekali_bar == 0) {
 						Txt_mental.text = mental + "";
 						// The division is done in float. For example, mental 65 gives a fill of
 						// 0.65 and a red or blue part of 0.35.
@@ -515,7 +515,7 @@ public class Pilih_animasi : MonoBehaviour {
 						}
 						mental_barnya.fillAmount = (float_mental);
 						mental_barnya2.fillAmount = (1f - float_mental);
-						p = 1;
+						cuma_sekali_bar = 1;
 					}
 				}
 
@@ -693,13 +693,13 @@ public class Pilih_animasi : MonoBehaviour {
 	/// Sets the comedian's self-talk line and opens its bubble. On a good answer the line depends
 	/// on combo (2–4, 5–10 and over 10) or, when combo is 1 or less, on mental (80 and above,
 	/// 40–79, and below 40). On a bad answer it depends on mental (61 and above, 40–60, and below
-	/// 40). xb picks the line within the chosen set.
+	/// 40). id_harapan picks the line within the chosen set.
 	/// </summary>
 	public void dialog_harapannya() {
 		if (jawaban_benar == 1) {
 			if (combo > 1) {
 				if (combo > 1 && combo < 5) {
-					switch (xb) {
+					switch (id_harapan) {
 					case 1:
 						text_dialog_harapan.text = "Asikkk pecah lagi";
 						break;
@@ -763,7 +763,7 @@ public class Pilih_animasi : MonoBehaviour {
 					}
 				}
 				if (combo > 4 && combo < 11) {
-					switch (xb) {
+					switch (id_harapan) {
 					case 1:
 						text_dialog_harapan.text = "Asikkk pecah terusss...";
 						break;
@@ -827,7 +827,7 @@ public class Pilih_animasi : MonoBehaviour {
 					}
 				}
 				if (combo > 10) {
-					switch (xb) {
+					switch (id_harapan) {
 					case 1:
 						text_dialog_harapan.text = "Ini kill !!!";
 						break;
@@ -894,7 +894,7 @@ public class Pilih_animasi : MonoBehaviour {
 				// This is reached only when combo is 1 or less, which means the first good answer
 				// after a miss.
 				if (mental > 79) {
-					switch (xb) {
+					switch (id_harapan) {
 					case 1:
 						text_dialog_harapan.text = "Hehehe... Alhamdullilah";
 						break;
@@ -958,7 +958,7 @@ public class Pilih_animasi : MonoBehaviour {
 					}
 				}
 				if (mental < 80 && mental > 39) {
-					switch (xb) {
+					switch (id_harapan) {
 					case 1:
 						text_dialog_harapan.text = "Alhamdullilah";
 						break;
@@ -1022,7 +1022,7 @@ public class Pilih_animasi : MonoBehaviour {
 					}
 				}
 				if (mental < 40) {
-					switch (xb) {
+					switch (id_harapan) {
 					case 1:
 						text_dialog_harapan.text = "Ya Tuhan, Alhamdullilah...";
 						break;
@@ -1091,7 +1091,7 @@ public class Pilih_animasi : MonoBehaviour {
 		// exactly one set.
 		if (jawaban_benar == 0) {
 			if (mental > 60) {
-				switch (xb) {
+				switch (id_harapan) {
 				case 1:
 					text_dialog_harapan.text = "Duh, ga pecah. Gpp deh";
 					break;
@@ -1155,7 +1155,7 @@ public class Pilih_animasi : MonoBehaviour {
 				}
 			}
 			if (mental > 39 && mental < 61) {
-				switch (xb) {
+				switch (id_harapan) {
 				case 1:
 					text_dialog_harapan.text = "^#@^$*!!";
 					break;
@@ -1219,7 +1219,7 @@ public class Pilih_animasi : MonoBehaviour {
 				}
 			}
 			if (mental < 40) {
-				switch (xb) {
+				switch (id_harapan) {
 				case 1:
 					text_dialog_harapan.text = "Huaaaa... Pengen pulang.....";
 					break;
@@ -1283,8 +1283,8 @@ public class Pilih_animasi : MonoBehaviour {
 				}
 			}
 		}
-		// The bubble opens even when xb is outside 1–20, and then it shows whatever text was there
-		// before.
+		// The bubble opens even when id_harapan is outside 1–20, and then it shows whatever text was
+		// there before.
 		dialog_harapan.SetInteger ("Munculkan", 1);
 	}
 

@@ -20,7 +20,7 @@ public class Test01 : MonoBehaviour {
         tekan++;
         // Random.Range with int arguments excludes the upper bound, so this yields 1, 2 or 3.
         number = Random.Range(1, 4);
-        int key = Random.Range(1, 4);
-        Debug.Log("Ditekan ke : " + tekan + " ACACACAAL nomor1 : " + number + " DASFDAS nomor2 : " + key);
+        int number2 = Random.Range(1, 4);
+        Debug.Log("Ditekan ke : " + tekan + " ACACACAAL nomor1 : " + number + " DASFDAS nomor2 : " + number2);
     }
 }

@@ -14,7 +14,7 @@ public class StageTests
         Pilih_animasi.jawaban_benar = right ? 1 : 0;
         Pilih_animasi.mental2 = mentalBefore;
         Pilih_animasi.mental = mentalAfter;
-        Pilih_animasi.xb = 1;
+        Pilih_animasi.id_harapan = 1;
         Pilih_animasi.id_suara = 1;
         Pilih_animasi.id_text = idText;
         Pilih_animasi.text_dialognya = "Setup kalimat satu dua";
