@@ -92,7 +92,7 @@ public class Jumlah_username : MonoBehaviour {
                     break;
                 }
                 jumlah_dreamlo++;
-				url_dreamlo[jumlah_dreamlo]=vText.Substring(lok_simbol_url1 + 2, lok_simbol_url2 - lok_simbol_url1 - 2); ;
+				url_dreamlo[jumlah_dreamlo]=vText.Substring(lok_simbol_url1 + 2, lok_simbol_url2 - lok_simbol_url1 - 2);
                 Debug.Log("Url dreamlo " + url_dreamlo[jumlah_dreamlo]);
             }
         }

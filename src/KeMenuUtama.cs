@@ -4,6 +4,6 @@ public class KeMenuUtama : MonoBehaviour
 {
 	public void kembali_kemenu()
 	{
-		Application. LoadLevel("Main_menu");
+		Application.LoadLevel("Main_menu");
 	}
 }

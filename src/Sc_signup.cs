@@ -196,7 +196,7 @@ public class Sc_signup : MonoBehaviour {
 			con_db.Open();
 
 			if(con_db.State == System.Data.ConnectionState.Open){
-				Debug.Log(path.ToString() + " is connected");
+				Debug.Log(path + " is connected");
 			}
 
 			// Removes every saved player row.
@@ -243,7 +243,7 @@ public class Sc_signup : MonoBehaviour {
 			con_db.Open();
 
 			if(con_db.State == System.Data.ConnectionState.Open){
-				Debug.Log(path.ToString() + " is connected");
+				Debug.Log(path + " is connected");
 			}
 
 			// Every insert uses id 1 and a starting score of '0'. Whether a second insert succeeds
