@@ -652,27 +652,27 @@ public class ShuffleArray : MonoBehaviour {
 
             while (rd.Read())
             {
-                int a = rd.GetInt32(0);
-                string b = rd.GetString(1);
+                int id_soal = rd.GetInt32(0);
+                string soal = rd.GetString(1);
 
                 if (nama_table == "satu")
                 {
-                    array_soalnya_db_lvl1[a] = b;
+                    array_soalnya_db_lvl1[id_soal] = soal;
                 }
 
                 if (nama_table == "dua")
                 {
-                    array_soalnya_db_lvl2[a] = b;
+                    array_soalnya_db_lvl2[id_soal] = soal;
                 }
 
                 if (nama_table == "tiga")
                 {
-                    array_soalnya_db_lvl3[a] = b;
+                    array_soalnya_db_lvl3[id_soal] = soal;
                 }
 
                 // Ends up holding the id of the last row read, which matches the highest id only
                 // when rows come back in ascending id order.
-                total_soal_db = a;
+                total_soal_db = id_soal;
 
 
             }
@@ -970,9 +970,9 @@ public class ShuffleArray : MonoBehaviour {
         print("bisa download " + bisa_download);
         for (i = 1; i <= total_soal_db; i = i + 1)
         {
-            string a = array_soalnya_db_lvl1[i];
-            string b = array_soalnya_db_lvl2[i];
-            string c = array_soalnya_db_lvl3[i];
+            string soal_lvl1 = array_soalnya_db_lvl1[i];
+            string soal_lvl2 = array_soalnya_db_lvl2[i];
+            string soal_lvl3 = array_soalnya_db_lvl3[i];
             print("Total data " + total_soal_db);
 
 
@@ -984,24 +984,24 @@ public class ShuffleArray : MonoBehaviour {
             array_soalnya_db_lvl2[i] = array_soalnya_db_lvl2[nomor_acak];
             array_soalnya_db_lvl3[i] = array_soalnya_db_lvl3[nomor_acak];
 
-            if (a == null) {
+            if (soal_lvl1 == null) {
                 isi_soal_kalo_kosong();
-                a = string_kosong;
+                soal_lvl1 = string_kosong;
             } 
-            array_soalnya_db_lvl1[nomor_acak] = a;
+            array_soalnya_db_lvl1[nomor_acak] = soal_lvl1;
 
-            if (b == null)
+            if (soal_lvl2 == null)
             {
                 isi_soal_kalo_kosong();
-                b = string_kosong;
+                soal_lvl2 = string_kosong;
             }
-            array_soalnya_db_lvl2[nomor_acak] = b;
+            array_soalnya_db_lvl2[nomor_acak] = soal_lvl2;
 
-            if (c == null) {
+            if (soal_lvl3 == null) {
                 isi_soal_kalo_kosong();
-                c = string_kosong;
+                soal_lvl3 = string_kosong;
             }
-            array_soalnya_db_lvl3[nomor_acak] = c;
+            array_soalnya_db_lvl3[nomor_acak] = soal_lvl3;
 
 
             print(i + " " + array_soalnya_db_lvl1[nomor_acak] + "\n" + array_soalnya_db_lvl2[nomor_acak] + "\n" + array_soalnya_db_lvl3[nomor_acak]);
