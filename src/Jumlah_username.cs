@@ -102,12 +102,8 @@ public class Jumlah_username : MonoBehaviour {
 
     public void cek_url()
     {
+        // GetPHPData counts the players on each board once it has read the page.
         StartCoroutine(GetPHPData());
-        if (vText != null)
-        {
-            StartCoroutine(Cek_username());
-        }
-
     }
     //------------------------------------------------------------------------
 
